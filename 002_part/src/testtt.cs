@@ -1,0 +1,14 @@
+public class testtt : UnityEngine.MonoBehaviour {
+	public testtt() {
+	}
+	private void Start() {
+	}
+	private void Update() {
+	}
+	/// <summary>
+	/// Loads the same scene as menu.Level1.
+	/// </summary>
+	public void Play() {
+		UnityEngine.Application.LoadLevel("Polis_sahne1");
+	}
+}
