@@ -16,6 +16,18 @@ public partial class EnterExit  : MonoBehaviour {
 	private float waitTime = 1;
 	private  bool temp;
 	private  GameObject mainCamera;
+	public virtual void  Start (){
+		// Found once: an object that is turned off is not found by tag.
+		Player = GameObject.FindWithTag ("Player");
+		mainCamera = GameObject.FindWithTag ("MainCamera");
+	}
+
+	public virtual void  GetIn (){
+		Player.SetActive (false);
+		mainCamera.SetActive (false);
+		vehicleCam.SetActive (true);
+	}
+
 	public virtual void  Update (){
 		// Exit is ignored during the post-entry wait because temp is still true.
 		if (Input.GetKeyDown ("e") && opened && !temp){
