@@ -9,7 +9,6 @@ namespace UnityEngine
     public class Component
     {
         public GameObject gameObject;
-        public Transform transform => gameObject.transform;
         public AudioSource audio => GetComponent<AudioSource>();
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
