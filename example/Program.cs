@@ -22,6 +22,8 @@ vehicleCam.SetActive(false);
 var door = new GameObject();
 var enterExit = door.AddComponent<EnterExit>();
 enterExit.vehicleCam = vehicleCam;
+enterExit.GetOutPosition = new GameObject().transform;
+enterExit.GetOutPosition.position = new Vector3(4, 0, 2);
 door.SendMessage("Start");
 var entering = enterExit.Action();
 entering.MoveNext();
@@ -30,7 +32,8 @@ Input.Frame("e", door);
 entering.MoveNext();
 Console.WriteLine($"J1 E during the wait ignored, still inside after it: {!enterExit.Action().MoveNext()}");
 Input.Frame("e", door);
-Console.WriteLine($"J1 E after the wait left; Action enters again: {enterExit.Action().MoveNext()}");
+Console.WriteLine($"J1 E after the wait got out at {player.transform.position}: player {On(player)}, main camera {On(mainCamera)}, vehicle camera {On(vehicleCam)}");
+Console.WriteLine($"J1 Action enters again: {enterExit.Action().MoveNext()}");
 
 var cars = new GameObject();
 var manager = cars.AddComponent<Manager>();

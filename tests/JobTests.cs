@@ -32,6 +32,8 @@ public class JobTests
         var go = new GameObject();
         var enterExit = go.AddComponent<EnterExit>();
         enterExit.vehicleCam = vehicleCam;
+        enterExit.GetOutPosition = new GameObject().transform;
+        enterExit.GetOutPosition.position = new Vector3(4, 0, 2);
         go.SendMessage("Start");
 
         var entering = enterExit.Action();
@@ -44,6 +46,10 @@ public class JobTests
         Assert.False(entering.MoveNext());
         Assert.False(enterExit.Action().MoveNext());
         Input.Frame("e", go);
+        Assert.True(player.activeSelf);
+        Assert.True(mainCamera.activeSelf);
+        Assert.False(vehicleCam.activeSelf);
+        Assert.Equal("(4, 0, 2)", player.transform.position.ToString());
         Assert.True(enterExit.Action().MoveNext());
     }
 

@@ -28,9 +28,17 @@ public partial class EnterExit  : MonoBehaviour {
 		vehicleCam.SetActive (true);
 	}
 
+	public virtual void  GetOut (){
+		Player.transform.position = GetOutPosition.position;
+		Player.SetActive (true);
+		mainCamera.SetActive (true);
+		vehicleCam.SetActive (false);
+	}
+
 	public virtual void  Update (){
 		// Exit is ignored during the post-entry wait because temp is still true.
 		if (Input.GetKeyDown ("e") && opened && !temp){
+			GetOut();
 			opened = false;
 			temp = false;
 		}
