@@ -48,8 +48,6 @@ public class menu : UnityEngine.MonoBehaviour {
 	public UnityEngine.GameObject lvlk18;
 	public UnityEngine.GameObject lvlk19;
 	public UnityEngine.GameObject lvlk20;
-	public menu() {
-	}
 	/// <summary>
 	/// anims must carry an Animator, or anim stays null and levelsecim throws.
 	/// </summary>

@@ -1,6 +1,4 @@
 public class sirencal : UnityEngine.MonoBehaviour {
-	public sirencal() {
-	}
 	private void Start() {
 	}
 	private void Update() {
@@ -10,10 +8,10 @@ public class sirencal : UnityEngine.MonoBehaviour {
 	/// from the start.
 	/// </summary>
 	public void SirenCal() {
-		if (!base.audio.isPlaying) {
-			base.audio.Play();
+		if (!audio.isPlaying) {
+			audio.Play();
 		} else {
-			base.audio.Stop();
+			audio.Stop();
 		}
 	}
 }

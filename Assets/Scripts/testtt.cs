@@ -1,6 +1,4 @@
 public class testtt : UnityEngine.MonoBehaviour {
-	public testtt() {
-	}
 	private void Start() {
 	}
 	private void Update() {
