@@ -1,9 +1,9 @@
 using UnityEngine;
 using System.Collections;
 [System.Serializable]
-public partial class EnterExit  : MonoBehaviour {
+public class EnterExit : MonoBehaviour {
 	/// <summary>
-	/// Flag pair: opened marks the player as inside; temp blocks a new trigger or exit until
+	/// Flag pair: opened marks the player as inside; waiting blocks a new trigger or exit until
 	/// waitTime seconds pass after entering.
 	/// </summary>
 	public GameObject vehicleCam;
@@ -14,7 +14,7 @@ public partial class EnterExit  : MonoBehaviour {
 	public string VehicleControllScript = "CarControl";
 	private bool opened;
 	private float waitTime = 1;
-	private  bool temp;
+	private bool waiting;
 	private  GameObject mainCamera;
 	public virtual void  Start (){
 		// Found once: an object that is turned off is not found by tag.
@@ -36,21 +36,21 @@ public partial class EnterExit  : MonoBehaviour {
 	}
 
 	public virtual void  Update (){
-		// Exit is ignored during the post-entry wait because temp is still true.
-		if (Input.GetKeyDown ("e") && opened && !temp){
+		// Exit is ignored during the post-entry wait because waiting is still true.
+		if (Input.GetKeyDown ("e") && opened && !waiting){
 			GetOut();
 			opened = false;
-			temp = false;
+			waiting = false;
 		}
 	}
 
 	public virtual IEnumerator Action (){
-		if(!opened && !temp){
+		if(!opened && !waiting){
 			GetIn();
 			opened = true;
-			temp = true;
+			waiting = true;
 			yield return new WaitForSeconds(waitTime);
-			temp = false;
+			waiting = false;
 		}
 	}
 
